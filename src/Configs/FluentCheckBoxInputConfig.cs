@@ -1,0 +1,8 @@
+namespace Ralremex.FluentUI.Blazor.Configs;
+
+/// <summary>
+/// Carries only the shared settings.
+/// </summary>
+public class FluentCheckBoxInputConfig : AbstractFluentInputConfig
+{
+}
