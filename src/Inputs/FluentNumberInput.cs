@@ -58,11 +58,12 @@ namespace Ralremex.FluentUI.Blazor.Inputs
                     __builder2.OpenComponent<FluentIcon<Icon>>(14);
                     __builder2.AddComponentParameter(15, "Value", _fluentInputConfig.IconConfig.Icon);
                     __builder2.AddComponentParameter(16, "Color", (Color?)_fluentInputConfig.IconConfig.Color);
-                    // Slot is passed by enum name, either "Start" or "End".
-                    __builder2.AddComponentParameter(17, "Slot", _fluentInputConfig.IconConfig.Slot.ToString());
+                    // Slot is passed by enum name in lower case, either "start" or "end".
+                    __builder2.AddComponentParameter(17, "Slot", _fluentInputConfig.IconConfig.Slot.ToString().ToLowerInvariant());
                     __builder2.CloseComponent();
                 }
             }));
+            __builder.AddComponentParameter(18, "Placeholder", _fluentInputConfig.Placeholder);
 
             __builder.CloseComponent();
             __builder.CloseElement();

@@ -55,10 +55,11 @@ public class FluentTextInput : RalremexBaseInput<string>
                 __builder2.OpenComponent<FluentIcon<Icon>>(15);
                 __builder2.AddComponentParameter(16, "Value", _fluentInputConfig.IconConfig.Icon);
                 __builder2.AddComponentParameter(17, "Color", (Color?)_fluentInputConfig.IconConfig.Color);
-                __builder2.AddComponentParameter(18, "Slot", _fluentInputConfig.IconConfig.Slot.ToString());
+                __builder2.AddComponentParameter(18, "Slot", _fluentInputConfig.IconConfig.Slot.ToString().ToLowerInvariant());
                 __builder2.CloseComponent();
             }
         }));
+        __builder.AddComponentParameter(19, "Placeholder", _fluentInputConfig.Placeholder);
 
         __builder.CloseComponent();
         __builder.CloseElement();
