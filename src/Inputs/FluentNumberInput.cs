@@ -30,43 +30,43 @@ namespace Ralremex.FluentUI.Blazor.Inputs
 
         private FluentNumberInputConfig _fluentInputConfig => (FluentNumberInputConfig)Config;
 
-        protected override void BuildRenderTree(RenderTreeBuilder __builder)
+        protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
-            __builder.OpenElement(0, "div");
-            __builder.AddAttribute(1, "class", _fluentInputConfig.ClassContainer);
-            __builder.OpenComponent<FluentNumberField<T>>(2);
-            __builder.AddComponentParameter(3, "Class", _fluentInputConfig.Class);
-            __builder.AddComponentParameter(4, "Style", _fluentInputConfig.Style);
-            __builder.AddComponentParameter(5, "Label", Description);
-            __builder.AddComponentParameter(6, "ReadOnly", ReadOnly);
-            __builder.AddComponentParameter(7, "Disabled", _fluentInputConfig.Disabled ?? false);
+            builder.OpenElement(0, "div");
+            builder.AddAttribute(1, "class", _fluentInputConfig.ClassContainer);
+            builder.OpenComponent<FluentNumberField<T>>(2);
+            builder.AddComponentParameter(3, "Class", _fluentInputConfig.Class);
+            builder.AddComponentParameter(4, "Style", _fluentInputConfig.Style);
+            builder.AddComponentParameter(5, "Label", Description);
+            builder.AddComponentParameter(6, "ReadOnly", ReadOnly);
+            builder.AddComponentParameter(7, "Disabled", _fluentInputConfig.Disabled ?? false);
             // Min and Max are passed as strings; a null limit stays null and leaves that bound
             // unset.
-            __builder.AddComponentParameter(8, "Max", _fluentInputConfig.Max?.ToString());
-            __builder.AddComponentParameter(9, "Min", _fluentInputConfig.Min?.ToString());
-            __builder.AddComponentParameter(10, "Value", Data);
+            builder.AddComponentParameter(8, "Max", _fluentInputConfig.Max?.ToString());
+            builder.AddComponentParameter(9, "Min", _fluentInputConfig.Min?.ToString());
+            builder.AddComponentParameter(10, "Value", Data);
             // Writing back through the callback keeps Data in step with what the user types.
-            __builder.AddComponentParameter(11, "ValueChanged", EventCallback.Factory.Create<T>(this, (__value) => Data = __value));
+            builder.AddComponentParameter(11, "ValueChanged", EventCallback.Factory.Create<T>(this, (value) => Data = value));
             // The value expression lets the field find its validation messages for Data.
-            __builder.AddComponentParameter(12, "ValueExpression", (Expression<Func<T>>)(() => Data));
-            __builder.AddComponentParameter(13, "ChildContent", new RenderFragment(__builder2 =>
+            builder.AddComponentParameter(12, "ValueExpression", (Expression<Func<T>>)(() => Data));
+            builder.AddComponentParameter(13, "ChildContent", new RenderFragment(childBuilder =>
             {
                 // The icon is rendered only when an IconConfig is set; otherwise the child content
                 // is empty.
                 if (_fluentInputConfig.IconConfig is not null)
                 {
-                    __builder2.OpenComponent<FluentIcon<Icon>>(14);
-                    __builder2.AddComponentParameter(15, "Value", _fluentInputConfig.IconConfig.Icon);
-                    __builder2.AddComponentParameter(16, "Color", (Color?)_fluentInputConfig.IconConfig.Color);
+                    childBuilder.OpenComponent<FluentIcon<Icon>>(14);
+                    childBuilder.AddComponentParameter(15, "Value", _fluentInputConfig.IconConfig.Icon);
+                    childBuilder.AddComponentParameter(16, "Color", (Color?)_fluentInputConfig.IconConfig.Color);
                     // Slot is passed by enum name in lower case, either "start" or "end".
-                    __builder2.AddComponentParameter(17, "Slot", _fluentInputConfig.IconConfig.Slot.ToString().ToLowerInvariant());
-                    __builder2.CloseComponent();
+                    childBuilder.AddComponentParameter(17, "Slot", _fluentInputConfig.IconConfig.Slot.ToString().ToLowerInvariant());
+                    childBuilder.CloseComponent();
                 }
             }));
-            __builder.AddComponentParameter(18, "Placeholder", _fluentInputConfig.Placeholder);
+            builder.AddComponentParameter(18, "Placeholder", _fluentInputConfig.Placeholder);
 
-            __builder.CloseComponent();
-            __builder.CloseElement();
+            builder.CloseComponent();
+            builder.CloseElement();
         }
     }
 }

@@ -29,25 +29,25 @@ public class FluentSwitchInput : RalremexBaseInput<bool>
     private FluentSwitchInputConfig _fluentInputConfig => (FluentSwitchInputConfig)Config;
 
 
-    protected override void BuildRenderTree(RenderTreeBuilder __builder)
+    protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
-        __builder.OpenElement(0, "div");
-        __builder.AddAttribute(1, "class", _fluentInputConfig.ClassContainer);
-        __builder.OpenComponent<FluentSwitch>(2);
-        __builder.AddComponentParameter(3, "Class", _fluentInputConfig.Class);
-        __builder.AddComponentParameter(4, "Style", _fluentInputConfig.Style);
-        __builder.AddComponentParameter(5, "Label", Description);
-        __builder.AddComponentParameter(6, "ReadOnly", ReadOnly);
+        builder.OpenElement(0, "div");
+        builder.AddAttribute(1, "class", _fluentInputConfig.ClassContainer);
+        builder.OpenComponent<FluentSwitch>(2);
+        builder.AddComponentParameter(3, "Class", _fluentInputConfig.Class);
+        builder.AddComponentParameter(4, "Style", _fluentInputConfig.Style);
+        builder.AddComponentParameter(5, "Label", Description);
+        builder.AddComponentParameter(6, "ReadOnly", ReadOnly);
         // A Disabled value left null counts as false.
-        __builder.AddComponentParameter(7, "Disabled", _fluentInputConfig.Disabled ?? false);
+        builder.AddComponentParameter(7, "Disabled", _fluentInputConfig.Disabled ?? false);
         // The checked and unchecked messages are passed as they stand, null included.
-        __builder.AddComponentParameter(8, "CheckedMessage", _fluentInputConfig.CheckedMessage!);
-        __builder.AddComponentParameter(9, "UncheckedMessage", _fluentInputConfig.UncheckedMessage!);
-        __builder.AddComponentParameter(10, "Value", Data);
-        __builder.AddComponentParameter(11, "ValueChanged", EventCallback.Factory.Create<bool>(this, (__value) => Data = __value));
-        __builder.AddComponentParameter(12, "ValueExpression", (Expression<Func<bool>>)(() => Data));
+        builder.AddComponentParameter(8, "CheckedMessage", _fluentInputConfig.CheckedMessage!);
+        builder.AddComponentParameter(9, "UncheckedMessage", _fluentInputConfig.UncheckedMessage!);
+        builder.AddComponentParameter(10, "Value", Data);
+        builder.AddComponentParameter(11, "ValueChanged", EventCallback.Factory.Create<bool>(this, (value) => Data = value));
+        builder.AddComponentParameter(12, "ValueExpression", (Expression<Func<bool>>)(() => Data));
         
-        __builder.CloseComponent();
-        __builder.CloseElement();
+        builder.CloseComponent();
+        builder.CloseElement();
     }
 }

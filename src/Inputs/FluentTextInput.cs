@@ -28,40 +28,40 @@ public class FluentTextInput : RalremexBaseInput<string>
 
     private FluentTextInputConfig _fluentInputConfig => (FluentTextInputConfig)Config;
 
-    protected override void BuildRenderTree(RenderTreeBuilder __builder)
+    protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
-        __builder.OpenElement(0, "div");
-        __builder.AddAttribute(1, "class", _fluentInputConfig.ClassContainer);
-        __builder.OpenComponent<FluentTextField>(2);
-        __builder.AddComponentParameter(3, "Class", _fluentInputConfig.Class);
-        __builder.AddComponentParameter(4, "Style", _fluentInputConfig.Style);
-        __builder.AddComponentParameter(5, "Label", Description);
-        __builder.AddComponentParameter(6, "ReadOnly", ReadOnly);
-        __builder.AddComponentParameter(7, "Disabled", _fluentInputConfig.Disabled ?? false);
-        __builder.AddComponentParameter(8, "Minlength", _fluentInputConfig.MinLength);
-        __builder.AddComponentParameter(9, "Maxlength", _fluentInputConfig.MaxLength);
+        builder.OpenElement(0, "div");
+        builder.AddAttribute(1, "class", _fluentInputConfig.ClassContainer);
+        builder.OpenComponent<FluentTextField>(2);
+        builder.AddComponentParameter(3, "Class", _fluentInputConfig.Class);
+        builder.AddComponentParameter(4, "Style", _fluentInputConfig.Style);
+        builder.AddComponentParameter(5, "Label", Description);
+        builder.AddComponentParameter(6, "ReadOnly", ReadOnly);
+        builder.AddComponentParameter(7, "Disabled", _fluentInputConfig.Disabled ?? false);
+        builder.AddComponentParameter(8, "Minlength", _fluentInputConfig.MinLength);
+        builder.AddComponentParameter(9, "Maxlength", _fluentInputConfig.MaxLength);
         // Password must be exactly true to mask the input; null or false shows plain text.
-        __builder.AddComponentParameter(10, "TextFieldType", _fluentInputConfig.Password == true ? TextFieldType.Password : TextFieldType.Text);
-        __builder.AddComponentParameter(11, "Value", Data);
+        builder.AddComponentParameter(10, "TextFieldType", _fluentInputConfig.Password == true ? TextFieldType.Password : TextFieldType.Text);
+        builder.AddComponentParameter(11, "Value", Data);
         // Writing back through the callback keeps Data in step with what the user types.
-        __builder.AddComponentParameter(12, "ValueChanged", EventCallback.Factory.Create<string>(this, (__value) => Data = __value));
-        __builder.AddComponentParameter(13, "ValueExpression", (Expression<Func<string>>)(() => Data));
+        builder.AddComponentParameter(12, "ValueChanged", EventCallback.Factory.Create<string>(this, (value) => Data = value));
+        builder.AddComponentParameter(13, "ValueExpression", (Expression<Func<string>>)(() => Data));
 
-        __builder.AddAttribute(14, "ChildContent", new RenderFragment(__builder2 =>
+        builder.AddAttribute(14, "ChildContent", new RenderFragment(childBuilder =>
         {
             // The icon is rendered only when an IconConfig is set.
             if (_fluentInputConfig.IconConfig is not null)
             {
-                __builder2.OpenComponent<FluentIcon<Icon>>(15);
-                __builder2.AddComponentParameter(16, "Value", _fluentInputConfig.IconConfig.Icon);
-                __builder2.AddComponentParameter(17, "Color", (Color?)_fluentInputConfig.IconConfig.Color);
-                __builder2.AddComponentParameter(18, "Slot", _fluentInputConfig.IconConfig.Slot.ToString().ToLowerInvariant());
-                __builder2.CloseComponent();
+                childBuilder.OpenComponent<FluentIcon<Icon>>(15);
+                childBuilder.AddComponentParameter(16, "Value", _fluentInputConfig.IconConfig.Icon);
+                childBuilder.AddComponentParameter(17, "Color", (Color?)_fluentInputConfig.IconConfig.Color);
+                childBuilder.AddComponentParameter(18, "Slot", _fluentInputConfig.IconConfig.Slot.ToString().ToLowerInvariant());
+                childBuilder.CloseComponent();
             }
         }));
-        __builder.AddComponentParameter(19, "Placeholder", _fluentInputConfig.Placeholder);
+        builder.AddComponentParameter(19, "Placeholder", _fluentInputConfig.Placeholder);
 
-        __builder.CloseComponent();
-        __builder.CloseElement();
+        builder.CloseComponent();
+        builder.CloseElement();
     }
 }
