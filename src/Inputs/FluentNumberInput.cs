@@ -57,7 +57,7 @@ namespace Ralremex.FluentUI.Blazor.Inputs
                 {
                     childBuilder.OpenComponent<FluentIcon<Icon>>(14);
                     childBuilder.AddComponentParameter(15, "Value", _fluentInputConfig.IconConfig.Icon);
-                    childBuilder.AddComponentParameter(16, "Color", (Color?)_fluentInputConfig.IconConfig.Color);
+                    childBuilder.AddComponentParameter(16, "Color", _fluentInputConfig.IconConfig.Color);
                     // Slot is passed by enum name in lower case, either "start" or "end".
                     childBuilder.AddComponentParameter(17, "Slot", _fluentInputConfig.IconConfig.Slot.ToString().ToLowerInvariant());
                     childBuilder.CloseComponent();

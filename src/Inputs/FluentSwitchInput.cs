@@ -41,8 +41,8 @@ public class FluentSwitchInput : RalremexBaseInput<bool>
         // A Disabled value left null counts as false.
         builder.AddComponentParameter(7, "Disabled", _fluentInputConfig.Disabled ?? false);
         // The checked and unchecked messages are passed as they stand, null included.
-        builder.AddComponentParameter(8, "CheckedMessage", _fluentInputConfig.CheckedMessage!);
-        builder.AddComponentParameter(9, "UncheckedMessage", _fluentInputConfig.UncheckedMessage!);
+        builder.AddComponentParameter(8, "CheckedMessage", _fluentInputConfig.CheckedMessage);
+        builder.AddComponentParameter(9, "UncheckedMessage", _fluentInputConfig.UncheckedMessage);
         builder.AddComponentParameter(10, "Value", Data);
         builder.AddComponentParameter(11, "ValueChanged", EventCallback.Factory.Create<bool>(this, (value) => Data = value));
         builder.AddComponentParameter(12, "ValueExpression", (Expression<Func<bool>>)(() => Data));

@@ -54,7 +54,7 @@ public class FluentTextInput : RalremexBaseInput<string>
             {
                 childBuilder.OpenComponent<FluentIcon<Icon>>(15);
                 childBuilder.AddComponentParameter(16, "Value", _fluentInputConfig.IconConfig.Icon);
-                childBuilder.AddComponentParameter(17, "Color", (Color?)_fluentInputConfig.IconConfig.Color);
+                childBuilder.AddComponentParameter(17, "Color", _fluentInputConfig.IconConfig.Color);
                 childBuilder.AddComponentParameter(18, "Slot", _fluentInputConfig.IconConfig.Slot.ToString().ToLowerInvariant());
                 childBuilder.CloseComponent();
             }
